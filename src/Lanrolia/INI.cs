@@ -5,6 +5,20 @@ using System.IO;
 
 namespace Lanrolia
 {
+    /* Value in INI node */
+    public class INIValue
+    {
+        public string Name;
+        public string Value;
+        public string Comment;
+
+        public INIValue(string name, string value)
+        {
+            Name = name;
+            Value = value;
+            Comment = null;
+        }
+    } // INI Value
     /* Node in INI file */
     public class ININode
     {
