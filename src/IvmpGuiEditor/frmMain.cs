@@ -337,8 +337,8 @@ namespace IvmpGuiEditor
 
                 foreach (GUIElement G in GuiWnd.GuiChildControls)            INIout.Nodes.Add(G.Save());
 
-                // Designs are written in code page 1251. Load reads them with the system default
-                // encoding.
+                // Designs are written in code page 1251. LoadFromFile reads them in the same code
+                // page.
                 StreamWriter swOut = new StreamWriter(new FileStream(filename, FileMode.Create, FileAccess.Write), System.Text.Encoding.GetEncoding(1251));
 
                 ProINI.Save(INIout, swOut);
@@ -364,7 +364,7 @@ namespace IvmpGuiEditor
                 GuiWnd.GuiChildControls.Clear();
                 EditorMode();
 
-                INIFile INIload = ProINI.Load(filename, System.Text.Encoding.Default);
+                INIFile INIload = ProINI.Load(filename, System.Text.Encoding.GetEncoding(1251));
                 ININode nFirst = INIload["Global"];
 
                 GuiName = nFirst["GuiName"];
