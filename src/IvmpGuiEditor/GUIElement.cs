@@ -456,7 +456,7 @@ namespace IvmpGuiEditor
                 node.AddValue("GuiPosition", GuiPosition.ToString());
             if (this.GuiInitArgs != null && this.GuiInitArgs != string.Empty)
                 node.AddValue("GuiInitArgs", GuiInitArgs);
-            node.AddValue("GuiText", GuiText);
+            node.AddValue("GuiText", GuiText ?? C_NULL);
             if (GuiParent != null)
                 node.AddValue("GuiParent", GuiParent);
             node.AddValue("Visible", GuiVisible.ToString());
