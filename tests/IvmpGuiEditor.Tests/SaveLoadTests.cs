@@ -1,0 +1,71 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using IvmpGuiEditor;
+using Lanrolia;
+using Xunit;
+
+namespace IvmpGuiEditor.Tests
+{
+    public class SaveLoadTests
+    {
+        [Fact]
+        public void SavedDesignLoadsBackAsItWas()
+        {
+            frmMain f = Ui.Editor();
+            string png = Path.Combine(Path.GetTempPath(), "ivmp-save.png");
+            new Bitmap(4, 4).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            Program.OpenFile.FileName = png;
+            GUIElement button = Ui.Add(f, "menuAddButton");
+            Ui.Add(f, "menuAddText").GuiControl.Location = new Point(30, 40);
+            Ui.Answer("Open", () => Ui.Add(f, "menuAddImage"));
+            Ui.Add(f, "menuAddCheckBox").GuiControl.Size = new Size(130, 25);
+            button.GuiControl.Text = "Привет";
+            button.GuiSetProperty("Alpha", "0.5");
+            frmMain.GuiName = "shop";
+            frmMain.GuiIncludeAPI = frmMain.GuiZipCode = true;
+            string file = Path.Combine(Path.GetTempPath(), "ivmp-design.ivmpgui");
+            Assert.True(f.SaveToFile(file));
+            f.Dispose();
+
+            frmMain loaded = Ui.Editor();
+            Assert.True(loaded.LoadFromFile(file));
+            Assert.Equal("shop", frmMain.GuiName);
+            Assert.True(frmMain.GuiIncludeAPI && frmMain.GuiZipCode);
+            var elements = frmMain.GuiWnd.GuiChildControls;
+            Assert.Equal(new[] { "GUIButton", "GUIText", "GUIImage", "GUICheckBox" }, elements.ConvertAll(e => e.GuiTypeName));
+            Assert.Equal("Привет", elements[0].GuiControl.Text);
+            Assert.Equal("0.5", elements[0].GuiGetProperty("Alpha"));
+            Assert.Equal(new Point(30, 40), elements[1].GuiControl.Location);
+            Assert.Equal("\"ivmp-save.png\"", elements[2].GuiInitArgs);
+            Assert.Equal(png, elements[2].GuiGetProperty("Editor.ImageFileName"));
+            Assert.NotNull(((PictureBox)elements[2].GuiControl).Image);
+            Assert.Equal(new Size(130, 25), elements[3].GuiControl.Size);
+            Assert.Equal("GUICheckBox", elements[3].GuiControl.Text);
+            Assert.All(elements, e => Assert.Same(loaded, e.GuiControl.Parent));
+            loaded.Dispose();
+        }
+
+        [Fact]
+        public void TextlessElementIsSavedWithTheNullMarker()
+        {
+            string png = Path.Combine(Path.GetTempPath(), "ivmp-null.png");
+            new Bitmap(4, 4).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            GUIElement image = new GUIElement("img", "GUIImage", "\"ivmp-null.png\"");
+            image.GuiSetProperty("Editor.ImageFileName", png);
+            ININode node = image.Save();
+            Assert.Equal(GUIElement.C_NULL, node["GuiText"]);
+            Assert.Null(GUIElement.Load(node, "img").GuiText);
+        }
+
+        [Fact]
+        public void FileThatIsNotADesignDoesNotLoad()
+        {
+            frmMain f = Ui.Editor();
+            string file = Path.Combine(Path.GetTempPath(), "ivmp-not-a-design.ivmpgui");
+            File.WriteAllText(file, "just some text\n");
+            Assert.False(f.LoadFromFile(file));
+            f.Dispose();
+        }
+    }
+}
