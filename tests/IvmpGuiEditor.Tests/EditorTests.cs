@@ -13,8 +13,7 @@ namespace IvmpGuiEditor.Tests
         public void AddMenuAddsEachElementWithItsDefaults()
         {
             frmMain f = Ui.Editor();
-            string png = Path.Combine(Path.GetTempPath(), "ivmp-add.png");
-            new Bitmap(4, 4).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            string png = Ui.Png("ivmp-add.png");
             Program.OpenFile.FileName = png;
 
             var cases = new[] {

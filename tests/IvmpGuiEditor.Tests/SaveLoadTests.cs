@@ -13,8 +13,7 @@ namespace IvmpGuiEditor.Tests
         public void SavedDesignLoadsBackAsItWas()
         {
             frmMain f = Ui.Editor();
-            string png = Path.Combine(Path.GetTempPath(), "ivmp-save.png");
-            new Bitmap(4, 4).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            string png = Ui.Png("ivmp-save.png");
             Program.OpenFile.FileName = png;
             GUIElement button = Ui.Add(f, "menuAddButton");
             Ui.Add(f, "menuAddText").GuiControl.Location = new Point(30, 40);
@@ -49,8 +48,7 @@ namespace IvmpGuiEditor.Tests
         [Fact]
         public void TextlessElementIsSavedWithTheNullMarker()
         {
-            string png = Path.Combine(Path.GetTempPath(), "ivmp-null.png");
-            new Bitmap(4, 4).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            string png = Ui.Png("ivmp-null.png");
             GUIElement image = new GUIElement("img", "GUIImage", "\"ivmp-null.png\"");
             image.GuiSetProperty("Editor.ImageFileName", png);
             ININode node = image.Save();

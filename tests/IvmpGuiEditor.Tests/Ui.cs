@@ -46,6 +46,14 @@ namespace IvmpGuiEditor.Tests
             m.Invoke(c, new object[] { e });
         }
 
+        /// <summary>A small image file in the temp folder, for the Image element.</summary>
+        public static string Png(string name)
+        {
+            string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name);
+            new Bitmap(4, 4).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            return png;
+        }
+
         /// <summary>The start screen, shown.</summary>
         public static frmMain Start()
         {
