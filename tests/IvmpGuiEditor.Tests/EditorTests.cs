@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using IvmpGuiEditor;
 using Xunit;
@@ -53,8 +52,9 @@ namespace IvmpGuiEditor.Tests
         {
             frmMain f = Ui.Editor();
             GUIElement g = Ui.Add(f, "menuAddButton");
-            f.ActiveControl = null;
+            Ui.Add(f, "menuAddEditBox");
             Control c = g.GuiControl;
+            Assert.False(c.Focused);
             Ui.Hover(g);
             Assert.True(c.Focused);
 
