@@ -7,8 +7,6 @@ namespace IvmpGuiEditor.Tests
 {
     public class PropertiesTests
     {
-        static T Get<T>(Form dialog, string name) { return Ui.Field<T>(dialog, name); }
-
         [Fact]
         public void ElementPropertiesOkChangesTheElementAndCancelLeavesIt()
         {
@@ -18,12 +16,12 @@ namespace IvmpGuiEditor.Tests
             string shown = null;
             Ui.Answer("OK", () => Ui.Click(f, "menuFocusedProperties"), d =>
             {
-                shown = Get<TextBox>(d, "txtText").Text + " " + Get<NumericUpDown>(d, "numSizeW").Value;
-                Get<TextBox>(d, "txtText").Text = "Play";
-                Get<NumericUpDown>(d, "numSizeW").Value = 120;
-                Get<NumericUpDown>(d, "numPosY").Value = 40;
-                Get<CheckBox>(d, "chkDisabled").Checked = true;
-                Get<DataGridView>(d, "gridProperties").Rows.Add("Alpha", "0.5");
+                shown = Ui.Field<TextBox>(d, "txtText").Text + " " + Ui.Field<NumericUpDown>(d, "numSizeW").Value;
+                Ui.Field<TextBox>(d, "txtText").Text = "Play";
+                Ui.Field<NumericUpDown>(d, "numSizeW").Value = 120;
+                Ui.Field<NumericUpDown>(d, "numPosY").Value = 40;
+                Ui.Field<CheckBox>(d, "chkDisabled").Checked = true;
+                Ui.Field<DataGridView>(d, "gridProperties").Rows.Add("Alpha", "0.5");
             });
             Assert.Equal("GUIButton 90", shown);
             Assert.Equal("Play", g.GuiControl.Text);
@@ -37,9 +35,9 @@ namespace IvmpGuiEditor.Tests
             Ui.Hover(g);
             Ui.Answer("Cancel", () => Ui.Click(f, "menuFocusedProperties"), d =>
             {
-                Get<TextBox>(d, "txtText").Text = "Quit";
-                Get<NumericUpDown>(d, "numSizeH").Value = 50;
-                Get<DataGridView>(d, "gridProperties").Rows.Clear();
+                Ui.Field<TextBox>(d, "txtText").Text = "Quit";
+                Ui.Field<NumericUpDown>(d, "numSizeH").Value = 50;
+                Ui.Field<DataGridView>(d, "gridProperties").Rows.Clear();
             });
             Assert.Equal("Play", g.GuiControl.Text);
             Assert.Equal(code, Ui.Code(f));
@@ -54,12 +52,12 @@ namespace IvmpGuiEditor.Tests
             bool settingsShown = false;
             Ui.Answer("OK", () => Ui.Click(f, "menuGlobalProperties"), d =>
             {
-                settingsShown = Get<GroupBox>(d, "grpGlobal").Visible;
-                Get<TextBox>(d, "txtText").Text = "Main menu";
-                Get<NumericUpDown>(d, "numSizeW").Value = 640;
-                Get<TextBox>(d, "txtGuiName").Text = "mainMenu";
-                Get<CheckBox>(d, "chkIncludeAPI").Checked = true;
-                Get<CheckBox>(d, "chkZipCode").Checked = true;
+                settingsShown = Ui.Field<GroupBox>(d, "grpGlobal").Visible;
+                Ui.Field<TextBox>(d, "txtText").Text = "Main menu";
+                Ui.Field<NumericUpDown>(d, "numSizeW").Value = 640;
+                Ui.Field<TextBox>(d, "txtGuiName").Text = "mainMenu";
+                Ui.Field<CheckBox>(d, "chkIncludeAPI").Checked = true;
+                Ui.Field<CheckBox>(d, "chkZipCode").Checked = true;
             });
             Assert.True(settingsShown);
             Assert.Equal("Main menu", f.Text);
