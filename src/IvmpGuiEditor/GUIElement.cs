@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Globalization;
 
 using Lanrolia;
 
@@ -67,9 +68,9 @@ namespace IvmpGuiEditor
         }
 
         /// <summary>
-        /// Needs exactly three fields, split on ',' or ';'. Dots are turned into commas before
-        /// parsing with the current culture. Any other shape throws instead of returning a partial
-        /// vector.
+        /// Needs exactly three fields, split on ',' or ';'. The numbers are read with a dot as the
+        /// decimal separator, as ToString writes them, whatever the current culture. Any other
+        /// shape throws instead of returning a partial vector.
         /// </summary>
         public static VectorR Parse(string s)
         {
@@ -80,10 +81,10 @@ namespace IvmpGuiEditor
             if (d.Length != 3)
                 throw new FormatException("Supported format:\t {float}, {float}, {bool}");
 
-            bool a = double.TryParse(d[0].Replace('.', ','), out v.x);
+            bool a = double.TryParse(d[0], NumberStyles.Float, CultureInfo.InvariantCulture, out v.x);
             if (!a) throw new ArgumentException("[1] float?\n" + d[0]);
 
-            bool b = double.TryParse(d[1].Replace('.', ','), out v.y);
+            bool b = double.TryParse(d[1], NumberStyles.Float, CultureInfo.InvariantCulture, out v.y);
             if (!b) throw new ArgumentException("[2] float?\n" + d[1]);
 
             bool c = bool.TryParse(d[2].ToLower(), out v.relative);
@@ -286,7 +287,9 @@ namespace IvmpGuiEditor
         public void Update()
         {
             // Pushes the editor's model values onto the control: size is rounded, location is
-            // rounded up.
+            // rounded up. A window loaded from a file has no control yet, so there is nothing to
+            // push.
+            if (GuiControl == null) return;
             GuiControl.Size = GuiSize.ToSize();
             GuiControl.Location = GuiPosition.ToPoint();
             GuiControl.Text = GuiText;
@@ -477,7 +480,9 @@ namespace IvmpGuiEditor
             // The section name is the type name, so an unknown section throws in the constructor.
             GUIElement g = new GUIElement(variableName, nd.Name, nd["GuiInitArgs"]);
             g.GuiSize = VectorR.Parse(nd["GuiSize"]);
-            g.GuiPosition = VectorR.Parse(nd["GuiPosition"]);
+            // A window is saved without a position, so it keeps its default one.
+            if (g.GuiTypeName.ToLower() != "guiwindow")
+                g.GuiPosition = VectorR.Parse(nd["GuiPosition"]);
             g.GuiText = nd["GuiText"];
             g.GuiParent = nd["GuiParent"];
             // Load maps the "%null%" marker back to null for the parent and the text.

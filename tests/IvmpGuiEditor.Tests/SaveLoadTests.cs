@@ -1,5 +1,7 @@
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using IvmpGuiEditor;
 using Lanrolia;
@@ -46,7 +48,7 @@ namespace IvmpGuiEditor.Tests
         }
 
         [Fact]
-        public void TextlessElementIsSavedWithTheNullMarker()
+        public void ElementsLoadBackFromTheNodesTheySaveTo()
         {
             string png = Ui.Png("ivmp-null.png");
             GUIElement image = new GUIElement("img", "GUIImage", "\"ivmp-null.png\"");
@@ -54,6 +56,24 @@ namespace IvmpGuiEditor.Tests
             ININode node = image.Save();
             Assert.Equal(GUIElement.C_NULL, node["GuiText"]);
             Assert.Null(GUIElement.Load(node, "img").GuiText);
+
+            // Fractions are read with a dot, whatever the culture.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            foreach (string name in new[] { "en-US", "de-DE" })
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+                GUIElement text = new GUIElement("txt", "GUIText", "");
+                text.GuiPosition = new VectorR(10.5, 20.25);
+                Assert.Equal(new Point(11, 21), GUIElement.Load(text.Save(), "txt").GuiControl.Location);
+            }
+            Thread.CurrentThread.CurrentCulture = culture;
+
+            GUIElement window = new GUIElement("w", "GUIWindow", "");
+            window.GuiSize = new VectorR(640, 480);
+            window.GuiText = "Shop";
+            GUIElement back = GUIElement.Load(window.Save(), "w");
+            Assert.Equal(new VectorR(640, 480), back.GuiSize);
+            Assert.Equal("Shop", back.GuiText);
         }
 
         [Fact]
