@@ -296,13 +296,16 @@ namespace IvmpGuiEditor
 
             // The image path comes from the editor-only property "Editor.ImageFileName", so the
             // custom properties must already be loaded before this runs. The old image is disposed
-            // before it is replaced.
+            // and taken off the control before it is replaced.
             if (GuiTypeName.ToLower() == "guiimage")
             {
                 try
                 {
                     if (((PictureBox)GuiControl).Image != null)
+                    {
                         ((PictureBox)GuiControl).Image.Dispose();
+                        ((PictureBox)GuiControl).Image = null;
+                    }
                     ((PictureBox)GuiControl).Image = System.Drawing.Image.FromFile(GuiGetProperty("Editor.ImageFileName"));
                 }
                 catch

@@ -48,6 +48,17 @@ namespace IvmpGuiEditor.Tests
         }
 
         [Fact]
+        public void ImageThatFailsToReloadIsTakenOffItsControl()
+        {
+            GUIElement image = new GUIElement("img", "GUIImage", "\"ivmp-gone.png\"");
+            image.GuiSetProperty("Editor.ImageFileName", Ui.Png("ivmp-gone.png"));
+            image.Update();
+            image.GuiSetProperty("Editor.ImageFileName", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ivmp-missing.png"));
+            Assert.NotNull(Ui.Answer("OK", () => Assert.Throws<Exception>(() => image.Update())));
+            Assert.Null(((PictureBox)image.GuiControl).Image);
+        }
+
+        [Fact]
         public void HoverFocusesDragMovesAndSpaceResizes()
         {
             frmMain f = Ui.Editor();
