@@ -21,7 +21,7 @@ namespace IvmpGuiEditor {
 		public static readonly OpenFileDialog OpenFile       = new OpenFileDialog();
 		
 		// File save
-		public static readonly OpenFileDialog SaveFile       = new OpenFileDialog();
+		public static readonly SaveFileDialog SaveFile       = new SaveFileDialog();
 		
 		#endregion
 		

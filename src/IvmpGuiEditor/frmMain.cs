@@ -245,7 +245,6 @@ namespace IvmpGuiEditor
             Program.OpenFile.Title = "Load GUI from file";
             Program.OpenFile.Filter = "IV:MP GUI Editor files (*.ivmpgui)|*.ivmpgui";
             Program.SaveFile.AddExtension = false;
-            Program.SaveFile.Multiselect = false;
             Program.OpenFile.RestoreDirectory = false;
             Program.SaveFile.CheckFileExists = false;
             Program.SaveFile.Title = "Save GUI to file";
@@ -345,7 +344,7 @@ namespace IvmpGuiEditor
                 
                 swOut.Dispose();
 
-                Program.SaveFile.FileName = Program.OpenFile.FileName = filename + ".ivmpgui";
+                Program.SaveFile.FileName = Program.OpenFile.FileName = filename;
                 return true;
             }catch (Exception ex)
             {
@@ -399,7 +398,7 @@ namespace IvmpGuiEditor
                 }
                 GuiWnd.Update();
 
-                Program.SaveFile.FileName = Program.OpenFile.FileName = filename + ".ivmpgui";
+                Program.SaveFile.FileName = Program.OpenFile.FileName = filename;
                 return true;
             }catch
             {

@@ -25,12 +25,19 @@ namespace IvmpGuiEditor.Tests
             button.GuiSetProperty("Alpha", "0.5");
             frmMain.GuiName = "shop";
             frmMain.GuiIncludeAPI = frmMain.GuiZipCode = true;
-            string file = Path.Combine(Path.GetTempPath(), "ivmp-design.ivmpgui");
-            Assert.True(f.SaveToFile(file));
+            // Saved through the menu to a new file, then once more over it.
+            string file = Path.Combine(Path.GetTempPath(), "shop.ivmpgui");
+            File.Delete(file);
+            Program.SaveFile.InitialDirectory = Path.GetTempPath();
+            Assert.Equal("Save GUI to file", Ui.Answer("Save", () => Ui.Click(f, "saveGUIToToolStripMenuItem"), null, "OK"));
+            Assert.True(File.Exists(file));
+            File.WriteAllText(file, "");
+            Ui.Answer("Save", () => Ui.Click(f, "saveGUIToToolStripMenuItem"), null, "OK", "OK");
+            Assert.Contains("GuiName=shop", File.ReadAllText(file));
             f.Dispose();
 
             frmMain loaded = Ui.Editor();
-            Assert.True(loaded.LoadFromFile(file));
+            Assert.True(loaded.LoadFromFile(Program.OpenFile.FileName));
             Assert.Equal("shop", frmMain.GuiName);
             Assert.True(frmMain.GuiIncludeAPI && frmMain.GuiZipCode);
             var elements = frmMain.GuiWnd.GuiChildControls;

@@ -105,25 +105,32 @@ namespace IvmpGuiEditor.Tests
 
         /// <summary>
         /// Runs action, answers the first modal dialog it opens with the button of that text
-        /// (closes it where button is null), after edit has seen it, and returns the dialog's
-        /// title, or null when none opened.
+        /// (closes it where button is null), after edit has seen it, then the dialogs that follow
+        /// with the buttons in next, one each, and returns the first dialog's title, or null when
+        /// none opened.
         /// </summary>
-        public static string Answer(string button, Action action, Action<Form> edit = null)
+        public static string Answer(string button, Action action, Action<Form> edit = null, params string[] next)
         {
             string title = null;
             Exception failed = null;
+            var answered = new System.Collections.Generic.List<Form>();
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
                 foreach (Form d in Application.OpenForms)
                 {
-                    if (!d.Modal || !d.Visible) continue;
-                    timer.Stop();
-                    title = d.Text;
-                    try { if (edit != null) edit(d); }
-                    catch (Exception e) { failed = e; }
-                    Button b = FindButton(d, button);
-                    if (b != null) b.PerformClick(); else d.Close();
+                    if (!d.Modal || !d.Visible || answered.Contains(d)) continue;
+                    if (answered.Count == 0)
+                    {
+                        title = d.Text;
+                        try { if (edit != null) edit(d); }
+                        catch (Exception e) { failed = e; }
+                    }
+                    Button b = FindButton(d, answered.Count == 0 ? button : next[answered.Count - 1]);
+                    answered.Add(d);
+                    if (answered.Count > next.Length) timer.Stop();
+                    // Clicked after this tick, so that a dialog the click opens is answered too.
+                    d.BeginInvoke((Action)(() => { if (b != null) b.PerformClick(); else d.Close(); }));
                     return;
                 }
             };
