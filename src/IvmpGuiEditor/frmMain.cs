@@ -357,19 +357,21 @@ namespace IvmpGuiEditor
         {
             try
             {
+                // The file is read and its Global and GUIWindow sections are found first, so a
+                // file that is not a design leaves the open design as it was.
+                INIFile INIload = ProINI.Load(filename, System.Text.Encoding.GetEncoding(1251));
+                ININode nFirst = INIload["Global"];
+                ININode nWin = INIload["GUIWindow"];
+
                 // Existing child controls are disposed and the list is cleared before EditorMode
                 // builds a new GuiWnd. Otherwise the old controls would stay on the form.
                 for (int i = 0; i < GuiWnd.GuiChildControls.Count; i++) GuiWnd.GuiChildControls[i].GuiControl.Dispose();
                 GuiWnd.GuiChildControls.Clear();
                 EditorMode();
 
-                INIFile INIload = ProINI.Load(filename, System.Text.Encoding.GetEncoding(1251));
-                ININode nFirst = INIload["Global"];
-
                 GuiName = nFirst["GuiName"];
                 GuiZipCode = nFirst.GetBoolean("ZipCode", GuiZipCode);
                 GuiIncludeAPI = nFirst.GetBoolean("IncludeAdds", GuiIncludeAPI);
-                ININode nWin = INIload["GUIWindow"];
                 GuiWnd.GuiSize = VectorR.Parse(nWin["GuiSize"]);
                 GuiWnd.GuiText = nWin["GuiText"];
                 // The window position comes from where the form currently sits, not from the file.

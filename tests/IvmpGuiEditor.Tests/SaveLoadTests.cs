@@ -84,12 +84,15 @@ namespace IvmpGuiEditor.Tests
         }
 
         [Fact]
-        public void FileThatIsNotADesignDoesNotLoad()
+        public void FileThatIsNotADesignDoesNotLoadAndKeepsTheDesign()
         {
             frmMain f = Ui.Editor();
+            GUIElement button = Ui.Add(f, "menuAddButton");
             string file = Path.Combine(Path.GetTempPath(), "ivmp-not-a-design.ivmpgui");
             File.WriteAllText(file, "just some text\n");
             Assert.False(f.LoadFromFile(file));
+            Assert.Same(button, frmMain.GuiWnd.GuiChildControls[0]);
+            Assert.False(button.GuiControl.IsDisposed);
             f.Dispose();
         }
     }
