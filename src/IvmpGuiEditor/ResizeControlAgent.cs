@@ -147,10 +147,12 @@ namespace IvmpGuiEditor
             ExitDown();
         }
         /// <summary>
-        /// Undoes the resize markers set in c_KeyDown.
+        /// Undoes the resize markers set in c_KeyDown; with no resize running there is nothing to
+        /// undo.
         /// </summary>
         void ExitDown()
         {
+            if (!_down) return;
             _down = false;
             if (_guic.GuiTypeName.ToLower() == "guitext")
             {
