@@ -509,11 +509,15 @@ namespace Lanrolia
                     {
                         string k = l;
                         string v = l;
+                        string comment = null;
                         // The key ends at the first '='. Saved keys contain no raw '=' because
-                        // reps escapes it, so any further '=' characters stay in the value.
+                        // reps escapes it, so any further '=' characters stay in the value. The
+                        // value ends at the first '#', where its comment starts; reps escapes a
+                        // '#' of the value itself.
                         k = k.Substring(0, k.IndexOf('='));
-                        v = v.Substring(k.Length + 1, v.Length - (k.Length + 1));
+                        v = GetCommentFromValue(v.Substring(k.Length + 1, v.Length - (k.Length + 1)), out comment);
                         INIValue val = new INIValue(reps(k, true), reps(v, true));
+                        val.Comment = comment;
                         if (current != null)
                             current.Values.Add(val);
                         else
@@ -533,7 +537,7 @@ namespace Lanrolia
                         {
                             if (file.Head == null)
                                 file.Head = new ININode();
-                            file.Head.AddListValue(l);
+                            file.Head.AddListValue(reps(l, true));
                         }
                     }
                 }
@@ -549,8 +553,8 @@ namespace Lanrolia
         private static string nodeName(string l, out string comment)
         {
             comment = null;
-            l = l.Replace("[", "").Replace("]", "");
             l = GetCommentFromValue(l, out comment);
+            l = l.Replace("[", "").Replace("]", "");
             l = reps(l, true);
             return l;
         }
@@ -592,9 +596,11 @@ namespace Lanrolia
         {
             // '%' is escaped first on save and restored last on load, so the '%' inside the
             // inserted markers is never escaped or restored a second time. For example, "a=b" is
-            // saved as "a%..match%b", and "5%" is saved as "5%..%".
+            // saved as "a%..match%b", and "5%" is saved as "5%..%". '#' is escaped because it
+            // starts a comment.
             if (!back)
                 src = src.Replace("%", "%..%")
+                    .Replace("#", "%..sharp%")
                     .Replace("=", "%..match%")
                     .Replace("\r", "%..newliner%")
                     .Replace("\n", "%..newline%")
@@ -606,6 +612,7 @@ namespace Lanrolia
                     .Replace("%..newliner%", "\r")
                     .Replace("%..closurer%", "[")
                     .Replace("%..closurel%", "]")
+                    .Replace("%..sharp%", "#")
                      .Replace("%..%", "%");
             return src;
         }

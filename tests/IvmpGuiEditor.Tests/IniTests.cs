@@ -35,7 +35,7 @@ namespace IvmpGuiEditor.Tests
         {
             INIFile f = new INIFile();
             ININode n = f.AddNode("Sec[1]", "note");
-            n.AddValue("a=b", "50% [x]\r\ny");
+            n.AddValue("a=b", "50% [x] #1\r\ny");
             n.AddListValue("item");
             n.AddValue("c", "d");
             n.SetComment("c", "why");
@@ -45,12 +45,14 @@ namespace IvmpGuiEditor.Tests
             sw.Flush();
             string text = Encoding.UTF8.GetString(ms.ToArray());
             Assert.Equal("[Sec%..closurer%1%..closurel%] # note\r\n" +
-                         "a%..match%b=50%..% %..closurer%x%..closurel%%..newliner%%..newline%y\r\n" +
+                         "a%..match%b=50%..% %..closurer%x%..closurel% %..sharp%1%..newliner%%..newline%y\r\n" +
                          "item\r\nc=d # why\r\n", text.Replace(Environment.NewLine, "\r\n"));
 
             ININode back = ProINI.Load(text)["Sec[1]"];
-            Assert.Equal("50% [x]\r\ny", back["a=b"]);
+            Assert.Equal("50% [x] #1\r\ny", back["a=b"]);
             Assert.Equal("item", back.Values[1].Name);
+            Assert.Equal("d", back["c"]);
+            Assert.Equal("why", back.GetComment("c"));
         }
 
         [Fact]
