@@ -31,16 +31,16 @@ namespace IvmpGuiEditor
             this.menuAddImage = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAddCheckBox = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.supportedSinceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAddEditBoxML = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAddProgressBar = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAddWebView = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFocused = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFocusedProperties = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.cloneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zLevelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bringToFrontToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.bringToFronToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sendToBackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.customLevelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFocusedRemove = new System.Windows.Forms.ToolStripMenuItem();
@@ -48,8 +48,8 @@ namespace IvmpGuiEditor
             this.menuGlobalProperties = new System.Windows.Forms.ToolStripMenuItem();
             this.menuGenerateCode = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.saveGUIToToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSaveFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLoadFile = new System.Windows.Forms.ToolStripMenuItem();
             this.menuExit = new System.Windows.Forms.ToolStripMenuItem();
             this.addElementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gUIButtonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -130,8 +130,8 @@ namespace IvmpGuiEditor
             this.menuGlobalProperties,
             this.menuGenerateCode,
             this.toolStripSeparator3,
-            this.saveGUIToToolStripMenuItem,
-            this.fileToolStripMenuItem,
+            this.menuSaveFile,
+            this.menuLoadFile,
             this.menuExit});
             this.contextMenu.Name = "contextMenu";
             this.contextMenu.Size = new System.Drawing.Size(234, 164);
@@ -146,7 +146,7 @@ namespace IvmpGuiEditor
             this.menuAddImage,
             this.menuAddCheckBox,
             this.toolStripSeparator5,
-            this.toolStripMenuItem1,
+            this.supportedSinceToolStripMenuItem,
             this.menuAddEditBoxML,
             this.menuAddProgressBar,
             this.menuAddWebView});
@@ -210,13 +210,13 @@ namespace IvmpGuiEditor
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripSeparator5.Size = new System.Drawing.Size(201, 6);
             // 
-            // toolStripMenuItem1
+            // supportedSinceToolStripMenuItem
             // 
-            this.toolStripMenuItem1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripMenuItem1.Enabled = false;
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(204, 22);
-            this.toolStripMenuItem1.Text = "Supported since 0.1 RC1:";
+            this.supportedSinceToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.supportedSinceToolStripMenuItem.Enabled = false;
+            this.supportedSinceToolStripMenuItem.Name = "supportedSinceToolStripMenuItem";
+            this.supportedSinceToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
+            this.supportedSinceToolStripMenuItem.Text = "Supported since 0.1 RC1:";
             // 
             // menuAddEditBoxML
             // 
@@ -251,8 +251,8 @@ namespace IvmpGuiEditor
             this.menuFocused.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuFocusedProperties,
             this.toolStripSeparator4,
-            this.toolStripMenuItem2,
-            this.bringToFrontToolStripMenuItem,
+            this.cloneToolStripMenuItem,
+            this.zLevelToolStripMenuItem,
             this.menuFocusedRemove,
             this.menuFocusedVisible});
             this.menuFocused.Image = global::IvmpGuiEditor.Properties.Resources.anchor;
@@ -275,31 +275,31 @@ namespace IvmpGuiEditor
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new System.Drawing.Size(174, 6);
             // 
-            // toolStripMenuItem2
+            // cloneToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Enabled = false;
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(177, 22);
-            this.toolStripMenuItem2.Text = "Clone";
+            this.cloneToolStripMenuItem.Enabled = false;
+            this.cloneToolStripMenuItem.Name = "cloneToolStripMenuItem";
+            this.cloneToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
+            this.cloneToolStripMenuItem.Size = new System.Drawing.Size(177, 22);
+            this.cloneToolStripMenuItem.Text = "Clone";
+            // 
+            // zLevelToolStripMenuItem
+            // 
+            this.zLevelToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.bringToFrontToolStripMenuItem,
+            this.sendToBackToolStripMenuItem,
+            this.customLevelToolStripMenuItem});
+            this.zLevelToolStripMenuItem.Enabled = false;
+            this.zLevelToolStripMenuItem.Name = "zLevelToolStripMenuItem";
+            this.zLevelToolStripMenuItem.Size = new System.Drawing.Size(177, 22);
+            this.zLevelToolStripMenuItem.Text = "Z-level";
             // 
             // bringToFrontToolStripMenuItem
             // 
-            this.bringToFrontToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.bringToFronToolStripMenuItem,
-            this.sendToBackToolStripMenuItem,
-            this.customLevelToolStripMenuItem});
-            this.bringToFrontToolStripMenuItem.Enabled = false;
             this.bringToFrontToolStripMenuItem.Name = "bringToFrontToolStripMenuItem";
-            this.bringToFrontToolStripMenuItem.Size = new System.Drawing.Size(177, 22);
-            this.bringToFrontToolStripMenuItem.Text = "Z-level";
-            // 
-            // bringToFronToolStripMenuItem
-            // 
-            this.bringToFronToolStripMenuItem.Name = "bringToFronToolStripMenuItem";
-            this.bringToFronToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F)));
-            this.bringToFronToolStripMenuItem.Size = new System.Drawing.Size(185, 22);
-            this.bringToFronToolStripMenuItem.Text = "Bring to front";
+            this.bringToFrontToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F)));
+            this.bringToFrontToolStripMenuItem.Size = new System.Drawing.Size(185, 22);
+            this.bringToFrontToolStripMenuItem.Text = "Bring to front";
             // 
             // sendToBackToolStripMenuItem
             // 
@@ -355,24 +355,24 @@ namespace IvmpGuiEditor
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(230, 6);
             // 
-            // saveGUIToToolStripMenuItem
+            // menuSaveFile
             // 
-            this.saveGUIToToolStripMenuItem.Image = global::IvmpGuiEditor.Properties.Resources.lorry;
-            this.saveGUIToToolStripMenuItem.Name = "saveGUIToToolStripMenuItem";
-            this.saveGUIToToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
-            this.saveGUIToToolStripMenuItem.Size = new System.Drawing.Size(233, 22);
-            this.saveGUIToToolStripMenuItem.Text = "Save GUI to file...";
-            this.saveGUIToToolStripMenuItem.Click += new System.EventHandler(this.menuSaveFile_Click);
+            this.menuSaveFile.Image = global::IvmpGuiEditor.Properties.Resources.lorry;
+            this.menuSaveFile.Name = "menuSaveFile";
+            this.menuSaveFile.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
+            this.menuSaveFile.Size = new System.Drawing.Size(233, 22);
+            this.menuSaveFile.Text = "Save GUI to file...";
+            this.menuSaveFile.Click += new System.EventHandler(this.menuSaveFile_Click);
             // 
-            // fileToolStripMenuItem
+            // menuLoadFile
             // 
-            this.fileToolStripMenuItem.Image = global::IvmpGuiEditor.Properties.Resources.folder;
-            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
-            this.fileToolStripMenuItem.ShortcutKeyDisplayString = "";
-            this.fileToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
-            this.fileToolStripMenuItem.Size = new System.Drawing.Size(233, 22);
-            this.fileToolStripMenuItem.Text = "Load GUI from file...";
-            this.fileToolStripMenuItem.Click += new System.EventHandler(this.menuLoadFile_Click);
+            this.menuLoadFile.Image = global::IvmpGuiEditor.Properties.Resources.folder;
+            this.menuLoadFile.Name = "menuLoadFile";
+            this.menuLoadFile.ShortcutKeyDisplayString = "";
+            this.menuLoadFile.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
+            this.menuLoadFile.Size = new System.Drawing.Size(233, 22);
+            this.menuLoadFile.Text = "Load GUI from file...";
+            this.menuLoadFile.Click += new System.EventHandler(this.menuLoadFile_Click);
             // 
             // menuExit
             // 
@@ -517,24 +517,24 @@ namespace IvmpGuiEditor
         private System.Windows.Forms.ToolStripMenuItem menuAddImage;
         private System.Windows.Forms.ToolStripMenuItem menuAddCheckBox;
         private System.Windows.Forms.ToolStripMenuItem menuGlobalProperties;
-        private System.Windows.Forms.ToolStripMenuItem saveGUIToToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem menuSaveFile;
+        private System.Windows.Forms.ToolStripMenuItem menuLoadFile;
         private System.Windows.Forms.ToolStripMenuItem menuAddProgressBar;
         private System.Windows.Forms.LinkLabel lnkForumLink;
         private System.Windows.Forms.ToolStripMenuItem menuGenerateCode;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem supportedSinceToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem menuExit;
         private System.Windows.Forms.ToolStripMenuItem menuFocused;
         private System.Windows.Forms.ToolStripMenuItem menuFocusedRemove;
         private System.Windows.Forms.ToolStripMenuItem menuFocusedProperties;
         private System.Windows.Forms.ToolStripMenuItem menuFocusedVisible;
-        private System.Windows.Forms.ToolStripMenuItem bringToFrontToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zLevelToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem menuAddWebView;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem bringToFronToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cloneToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bringToFrontToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sendToBackToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem customLevelToolStripMenuItem;
     }

@@ -29,10 +29,10 @@ namespace IvmpGuiEditor.Tests
             string file = Path.Combine(Path.GetTempPath(), "shop.ivmpgui");
             File.Delete(file);
             Program.SaveFile.InitialDirectory = Path.GetTempPath();
-            Assert.Equal("Save GUI to file", Ui.Answer("Save", () => Ui.Click(f, "saveGUIToToolStripMenuItem"), null, "OK"));
+            Assert.Equal("Save GUI to file", Ui.Answer("Save", () => Ui.Click(f, "menuSaveFile"), null, "OK"));
             Assert.True(File.Exists(file));
             File.WriteAllText(file, "");
-            Ui.Answer("Save", () => Ui.Click(f, "saveGUIToToolStripMenuItem"), null, "OK", "OK");
+            Ui.Answer("Save", () => Ui.Click(f, "menuSaveFile"), null, "OK", "OK");
             Assert.Contains("GuiName=shop", File.ReadAllText(file));
             f.Dispose();
 
