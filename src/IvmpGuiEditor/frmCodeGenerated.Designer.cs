@@ -18,7 +18,7 @@ namespace IvmpGuiEditor
         private void InitializeComponent()
         {
             this.txtCode = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnFocus = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // txtCode
@@ -38,21 +38,21 @@ namespace IvmpGuiEditor
             this.txtCode.WordWrap = false;
             this.txtCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCode_KeyDown);
             // 
-            // button1
+            // btnFocus
             // 
-            this.button1.Location = new System.Drawing.Point(633, 484);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
+            this.btnFocus.Location = new System.Drawing.Point(633, 484);
+            this.btnFocus.Name = "btnFocus";
+            this.btnFocus.Size = new System.Drawing.Size(75, 23);
+            this.btnFocus.TabIndex = 1;
+            this.btnFocus.Text = "button1";
+            this.btnFocus.UseVisualStyleBackColor = true;
             // 
             // frmCodeGenerated
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(618, 465);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnFocus);
             this.Controls.Add(this.txtCode);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
@@ -69,6 +69,6 @@ namespace IvmpGuiEditor
         #endregion
 
         public System.Windows.Forms.TextBox txtCode;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnFocus;
     }
 }

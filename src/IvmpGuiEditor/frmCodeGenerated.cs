@@ -12,7 +12,7 @@ namespace IvmpGuiEditor
 
         private void frmCodeGenerated_Shown(object sender, EventArgs e)
         {
-            button1.Focus();
+            btnFocus.Focus();
         }
 
         private void txtCode_KeyDown(object sender, KeyEventArgs e)
