@@ -272,10 +272,10 @@ namespace IvmpGuiEditor
                     // The window line uses "<-" because it creates a new slot in the %gui% table.
                     // The children use "=" because their slots already exist in the object array.
                     tcode += GuiWnd.GetCode("<-");
-                    // The array size is count()+1, which equals the number of children. This is
+                    // The array size is lastIndex()+1, which equals the number of children. This is
                     // exactly enough slots for the object[0]..object[n-1] names that the children
                     // assign with "=".
-                    tcode += "%gui%.object <- array(" + (count() + 1) + ", null);\r\n";
+                    tcode += "%gui%.object <- array(" + (lastIndex() + 1) + ", null);\r\n";
 
                     foreach (GUIElement G in GuiWnd.GuiChildControls)
                     {
@@ -434,15 +434,15 @@ namespace IvmpGuiEditor
         /// Starts at -1, so the result is the index of the last child. It is -1 for an empty
         /// window, and then the first element gets object[0].
         /// </summary>
-        public int count()
+        public int lastIndex()
         {
-            int count = -1;
-            foreach (GUIElement g in GuiWnd.GuiChildControls) count++;
-            return count;
+            int index = -1;
+            foreach (GUIElement g in GuiWnd.GuiChildControls) index++;
+            return index;
         }
         public string nextVarName()
         {
-            return "%gui%.object[" + (count() + 1) + "]";
+            return "%gui%.object[" + (lastIndex() + 1) + "]";
         }
         public int countOfType(string type)
         {
