@@ -383,7 +383,7 @@ namespace IvmpGuiEditor
             if (GuiTypeName.ToLower() != "guitext")
                 code += GuiPosition.GetCode(GuiVariableName, "Position") + "\r\n";
             else
-                code += PathTextControl(this).GetCode(GuiVariableName, "Position") + "\r\n";
+                code += PatchTextControl(this).GetCode(GuiVariableName, "Position") + "\r\n";
 
             for (int t = 0; t < GuiPropertiesKeys.Count; t++)
             {
@@ -528,11 +528,11 @@ namespace IvmpGuiEditor
         #endregion
 
         /// <summary>
-        /// Common func. that pathes the GUIText which is badly aligned...
+        /// Common func. that patches the GUIText which is badly aligned...
         /// </summary>
         /// <param name="text"></param>
         /// <returns></returns>
-        public static VectorR PathTextControl(GUIElement text)
+        public static VectorR PatchTextControl(GUIElement text)
         {
             // VectorR is a struct, so the element's stored position is untouched. For example,
             // (10, 20) is emitted as (6.5, 11).
