@@ -97,8 +97,8 @@ namespace IvmpGuiEditor
         {
             // Convert.ToInt32 rounds to the nearest value with ties to even, while ToPoint rounds
             // up. So 10.5 becomes width 10 but location 11.
-            int x = (int)Convert.ToInt32((float)this.x);
-            int y = (int)Convert.ToInt32((float)this.y);
+            int x = Convert.ToInt32((float)this.x);
+            int y = Convert.ToInt32((float)this.y);
             return new Size(x, y);
         }
 
@@ -167,11 +167,11 @@ namespace IvmpGuiEditor
                     {
                         GuiControl = new Button();
                         GuiText = "GUIButton";
-                        ((Button)GuiControl).Name = variableName;
-                        ((Button)GuiControl).BackColor = Color.White;
-                        ((Button)GuiControl).BackgroundImage = global::IvmpGuiEditor.Properties.Resources.ceguiButtonBack;
-                        ((Button)GuiControl).BackgroundImageLayout = ImageLayout.Stretch;
-                        ((Button)GuiControl).Cursor = System.Windows.Forms.Cursors.NoMove2D;
+                        GuiControl.Name = variableName;
+                        GuiControl.BackColor = Color.White;
+                        GuiControl.BackgroundImage = global::IvmpGuiEditor.Properties.Resources.ceguiButtonBack;
+                        GuiControl.BackgroundImageLayout = ImageLayout.Stretch;
+                        GuiControl.Cursor = System.Windows.Forms.Cursors.NoMove2D;
                         ((Button)GuiControl).FlatStyle = System.Windows.Forms.FlatStyle.Popup;
                         ((Button)GuiControl).UseVisualStyleBackColor = false;
                         this.GuiSize = new VectorR(90, 28);
@@ -181,14 +181,14 @@ namespace IvmpGuiEditor
                     {
                         GuiControl = new Label();
                         GuiText = "GUIText";
-                        ((Label)GuiControl).Name = variableName;
-                        ((Label)GuiControl).ForeColor = Color.White;
-                        ((Label)GuiControl).BackColor = Color.Transparent;
-                        ((Label)GuiControl).Cursor = System.Windows.Forms.Cursors.NoMove2D;
+                        GuiControl.Name = variableName;
+                        GuiControl.ForeColor = Color.White;
+                        GuiControl.BackColor = Color.Transparent;
+                        GuiControl.Cursor = System.Windows.Forms.Cursors.NoMove2D;
                         ((Label)GuiControl).BorderStyle = System.Windows.Forms.BorderStyle.None;
-                        ((Label)GuiControl).AutoSize = true;
-                        ((Label)GuiControl).AutoSize = false;
-                        ((Label)GuiControl).Font = new Font(new FontFamily("tahoma"), 8, FontStyle.Bold);
+                        GuiControl.AutoSize = true;
+                        GuiControl.AutoSize = false;
+                        GuiControl.Font = new Font(new FontFamily("tahoma"), 8, FontStyle.Bold);
                         GuiSize = new VectorR(100, 12);
                         GuiPosition = new VectorR(0, 0);
                         // Caps the label height at 12. ctrlMake keeps this cap because it only
@@ -199,10 +199,10 @@ namespace IvmpGuiEditor
                     {
                         GuiControl = new TextBox();
                         GuiText = "GUIEditBox";
-                        ((TextBox)GuiControl).Name = variableName;
-                        ((TextBox)GuiControl).ForeColor = Color.White;
-                        ((TextBox)GuiControl).BackColor = Color.FromArgb(30,30,32);
-                        ((TextBox)GuiControl).Cursor = System.Windows.Forms.Cursors.NoMove2D;
+                        GuiControl.Name = variableName;
+                        GuiControl.ForeColor = Color.White;
+                        GuiControl.BackColor = Color.FromArgb(30,30,32);
+                        GuiControl.Cursor = System.Windows.Forms.Cursors.NoMove2D;
                         ((TextBox)GuiControl).BorderStyle = BorderStyle.Fixed3D;
                         ((TextBox)GuiControl).ReadOnly = true;
                         ((TextBox)GuiControl).Multiline = false;
@@ -213,10 +213,10 @@ namespace IvmpGuiEditor
                     {
                         GuiControl = new TextBox();
                         GuiText = "GUIMultiLineEditBox";
-                        ((TextBox)GuiControl).Name = variableName;
-                        ((TextBox)GuiControl).ForeColor = Color.White;
-                        ((TextBox)GuiControl).BackColor = Color.FromArgb(30, 30, 32);
-                        ((TextBox)GuiControl).Cursor = System.Windows.Forms.Cursors.NoMove2D;
+                        GuiControl.Name = variableName;
+                        GuiControl.ForeColor = Color.White;
+                        GuiControl.BackColor = Color.FromArgb(30, 30, 32);
+                        GuiControl.Cursor = System.Windows.Forms.Cursors.NoMove2D;
                         ((TextBox)GuiControl).BorderStyle = BorderStyle.Fixed3D;
                         ((TextBox)GuiControl).ReadOnly = true;
                         ((TextBox)GuiControl).Multiline = true;
@@ -227,11 +227,11 @@ namespace IvmpGuiEditor
                     {
                         GuiControl = new PictureBox();
                         GuiText = null;
-                        ((PictureBox)GuiControl).Name = variableName;
-                        ((PictureBox)GuiControl).BackColor = Color.White;
+                        GuiControl.Name = variableName;
+                        GuiControl.BackColor = Color.White;
                         ((PictureBox)GuiControl).SizeMode = PictureBoxSizeMode.StretchImage;
-                        ((PictureBox)GuiControl).BackgroundImageLayout = ImageLayout.Stretch;
-                        ((PictureBox)GuiControl).Cursor = System.Windows.Forms.Cursors.NoMove2D;
+                        GuiControl.BackgroundImageLayout = ImageLayout.Stretch;
+                        GuiControl.Cursor = System.Windows.Forms.Cursors.NoMove2D;
                         ((PictureBox)GuiControl).BorderStyle = BorderStyle.None;
                         ((PictureBox)GuiControl).WaitOnLoad = false;
                         GuiSize = new VectorR(150, 150);
@@ -241,12 +241,12 @@ namespace IvmpGuiEditor
                     {
                         GuiControl = new CheckBox();
                         GuiText = "GUICheckBox";
-                        ((CheckBox)GuiControl).Name = variableName;
-                        ((CheckBox)GuiControl).BackColor = Color.Transparent;
-                        ((CheckBox)GuiControl).ForeColor = Color.Black;
-                        ((CheckBox)GuiControl).AutoSize = false;
+                        GuiControl.Name = variableName;
+                        GuiControl.BackColor = Color.Transparent;
+                        GuiControl.ForeColor = Color.Black;
+                        GuiControl.AutoSize = false;
                         ((CheckBox)GuiControl).FlatStyle = FlatStyle.Standard;
-                        ((CheckBox)GuiControl).Text = GuiText;
+                        GuiControl.Text = GuiText;
                         ((CheckBox)GuiControl).UseVisualStyleBackColor = false;
                         GuiSize = new VectorR(110, 15);
                         GuiPosition = new VectorR(0,0);

@@ -109,8 +109,8 @@ namespace IvmpGuiEditor
                         ((Label)(_ctrl)).BorderStyle = BorderStyle.FixedSingle;
                     if (_guic.GuiTypeName.ToLower() == "guicheckbox")
                     {
-                        __was_backcol = ((CheckBox)_ctrl).BackColor;
-                        ((CheckBox)_ctrl).BackColor = Color.DarkGray;
+                        __was_backcol = _ctrl.BackColor;
+                        _ctrl.BackColor = Color.DarkGray;
                     }
                 }
         }
@@ -157,11 +157,11 @@ namespace IvmpGuiEditor
             if (_guic.GuiTypeName.ToLower() == "guitext")
             {
                 ((Label)(_ctrl)).BorderStyle = BorderStyle.None;
-                ((Label)(_ctrl)).Update();
+                _ctrl.Update();
             }
             if (_guic.GuiTypeName.ToLower() == "guicheckbox")
             {
-                ((CheckBox)_ctrl).BackColor = __was_backcol;
+                _ctrl.BackColor = __was_backcol;
             }
         }
     }

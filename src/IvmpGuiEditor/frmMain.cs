@@ -118,7 +118,7 @@ namespace IvmpGuiEditor
                 // preview.
                 try
                 {
-                    ((PictureBox)(object)G.GuiControl).Image = Image.FromFile(iFileName);
+                    ((PictureBox)G.GuiControl).Image = Image.FromFile(iFileName);
                 }catch{}
                 G.GuiControl.BringToFront();
                 G.GuiControl.ContextMenuStrip = contextMenu;
@@ -322,7 +322,7 @@ namespace IvmpGuiEditor
             try
             {
                 ININode nFirst = new ININode("Global");
-                nFirst.AddValue("Version", Program.AppVersion.ToString());
+                nFirst.AddValue("Version", Program.AppVersion);
                 nFirst.AddValue("Elements", GuiWnd.GuiChildControls.Count.ToString());
                 nFirst.AddValue("ZipCode", GuiZipCode.ToString().ToLower());
                 nFirst.AddValue("IncludeAdds", GuiIncludeAPI.ToString().ToLower());
