@@ -241,11 +241,11 @@ namespace IvmpGuiEditor
             Program.OpenFile.AddExtension = false;
             Program.OpenFile.Multiselect = false;
             Program.OpenFile.RestoreDirectory = false;
-            Program.SaveFile.CheckFileExists = true;
+            Program.OpenFile.CheckFileExists = true;
             Program.OpenFile.Title = "Load GUI from file";
             Program.OpenFile.Filter = "IV:MP GUI Editor files (*.ivmpgui)|*.ivmpgui";
             Program.SaveFile.AddExtension = false;
-            Program.OpenFile.RestoreDirectory = false;
+            Program.SaveFile.RestoreDirectory = false;
             Program.SaveFile.CheckFileExists = false;
             Program.SaveFile.Title = "Save GUI to file";
             Program.SaveFile.Filter = "IV:MP GUI Editor files (*.ivmpgui)|*.ivmpgui";
